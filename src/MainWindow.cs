@@ -100,6 +100,7 @@ namespace MTMTTestAutomation
             this.dgvMainBody["Field", 9].Value = "Conclusion";
             this.dgvMainBody["Field", 10].Value = "Test Outputs";
             this.dgvMainBody["Field", 11].Value = "Traceability";
+            this.dgvMainBody.AutoResizeColumn(0);
         }
 
 
@@ -953,10 +954,10 @@ namespace MTMTTestAutomation
                     _currentTestCase.TestCaseId.TestCaseIdNumber.Value = testcaseName.IDNumber;
 
                     _currentTestCase.SaveAs(this.tvTestCases.SelectedNode.FullPath + "\\" + testCaseName + ".testcase.xml");
-                    // Reset for the same reason as in LoadTestCaseToEdit: DisplayTestInPlane
-                    // below, or the load, must not leave the new case flagged as changed.
-                    _currentTestCase.IsChanged = false;
                     DisplayTestInPlane(_currentTestCase);
+                    // Reset for the same reason as in LoadTestCaseToEdit: DisplayTestInPlane
+                    // above, or the load, must not leave the new case flagged as changed.
+                    _currentTestCase.IsChanged = false;
                                         
                     //make new tag
                     TestCaseFileInfo temp = new TestCaseFileInfo();
@@ -970,7 +971,7 @@ namespace MTMTTestAutomation
                     //make tree node to file
                     TreeNode testCaseFile = new TreeNode(testCaseName + ".testcase.xml");
                     testCaseFile.ForeColor = Color.Green;
-                    testCaseFile.ContextMenuStrip = this.cmsTreeLeaveText;
+                    testCaseFile.ContextMenuStrip = this.cmsTreeLeaveTestCase;
                     testCaseFile.Tag = temp;
                     testCaseDirectory.Nodes.Add(testCaseFile);
                 }
@@ -1024,11 +1025,11 @@ namespace MTMTTestAutomation
             _currentTestCase.IsChanged = false;
             _currentTestCase.Save();
 
-            // Adds a tree node for the generated file only when the path is not already known.
-            // This avoids a duplicate node on a repeat import, although the path list itself is
-            // not updated here.
+            // Adds a tree node for the generated file only when the path is not already known,
+            // and records the path, so a repeat import adds no duplicate node.
             if (!_testCasesFileNames.Contains(_currentTestCase.GetPath()))
             {
+                _testCasesFileNames.Add(_currentTestCase.GetPath());
                 // The new node goes beside the imported text file, under that file's parent.
                 TreeNode box = this.tvTestCases.SelectedNode.Parent;
 
@@ -1359,7 +1360,6 @@ namespace MTMTTestAutomation
             // 
             // dgvTestSteps
             // 
-            this.dgvTestSteps.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvTestSteps.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgvTestSteps.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvTestSteps.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -1368,6 +1368,7 @@ namespace MTMTTestAutomation
             this.ExpectedResult,
             this.Src,
             this.Dst});
+            this.dgvTestSteps.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1480,6 +1481,7 @@ namespace MTMTTestAutomation
             this.cmsLeaveTestCaseDelete.Name = "cmsLeaveTestCaseDelete";
             this.cmsLeaveTestCaseDelete.Size = new System.Drawing.Size(183, 22);
             this.cmsLeaveTestCaseDelete.Text = "Delete file";
+            this.cmsLeaveTestCaseDelete.Click += new System.EventHandler(this.cmsLeaveFileDelete_Click);
             // 
             // cmsLeaveTestCaseEdit
             // 
