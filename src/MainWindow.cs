@@ -442,10 +442,9 @@ namespace MTMTTestAutomation
                 TreeNode tempNode = new TreeNode(nodeDir.Name);
                 tempNode.ContextMenuStrip = this.cmsTreeBranch;
                 rootNode.Nodes.Add(tempNode);
-                // This is an exact equality test. A folder that carries any extra attribute flag,
-                // such as ReadOnly or Hidden, is not recursed into, although its own files are
-                // still listed below.
-                if (nodeDir.Attributes == System.IO.FileAttributes.Directory)
+                // Tests the Directory flag alone, so a folder that also carries flags such as
+                // ReadOnly or Archive is recursed into as well.
+                if ((nodeDir.Attributes & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory)
                 {
                     FindTestGroups(nodeDir.FullName, tempNode, filter);
                 }
@@ -473,6 +472,8 @@ namespace MTMTTestAutomation
 
 
                 FindTestGroups(rootDir, RootNode, filter);
+                // Files in the root folder itself are listed after its subfolders.
+                FindTestCases(rootDir, RootNode, filter);
             }
         }
 
@@ -569,7 +570,7 @@ namespace MTMTTestAutomation
                 while (!lines[index].Contains("~~") && index < lines.Count -1)
                 {                    
                     //add action description to step. Reinsert lineEnd
-                    restoredStep = restoredStep + lines[index] + "\n\r";
+                    restoredStep = restoredStep + lines[index] + "\r\n";
                     lines.RemoveAt(index);                    
                 }
                 // Text on the line before "~~" is kept; anything after the marker is dropped. If
@@ -584,7 +585,7 @@ namespace MTMTTestAutomation
                 while (!lines[index].Contains("~~") && index < lines.Count -1)
                 {                    
                     //add result description to step
-                    restoredStep = restoredStep + lines[index] + "\n\r";
+                    restoredStep = restoredStep + lines[index] + "\r\n";
                     lines.RemoveAt(index);                    
                 }
                 restoredStep = restoredStep + lines[index].Substring(0, lines[index].IndexOf("~~"));                
@@ -846,6 +847,16 @@ namespace MTMTTestAutomation
             }
 
             Current.Remove();
+        }
+        /// <summary>
+        /// A right-click selects its node, so the context menu handlers act on that node.
+        /// </summary>
+        private void tvTestCases_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                this.tvTestCases.SelectedNode = e.Node;
+            }
         }
         private void tvTestCases_DoubleClick(object sender, EventArgs e)
         {
@@ -1434,6 +1445,7 @@ namespace MTMTTestAutomation
             this.tvTestCases.Size = new System.Drawing.Size(387, 731);
             this.tvTestCases.TabIndex = 1;
             this.tvTestCases.DoubleClick += new System.EventHandler(this.tvTestCases_DoubleClick);
+            this.tvTestCases.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvTestCases_NodeMouseClick);
             // 
             // tableLayoutPanel1
             // 

@@ -100,6 +100,16 @@ namespace MTMTTestAutomation.Tests
             return Tree.SelectedNode;
         }
 
+        /// <summary>
+        /// Right-clicks a node, as the user does to open its menu.
+        /// </summary>
+        protected void RightClick(params string[] texts)
+        {
+            TreeNode node = Node(texts);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, node.Bounds.X, node.Bounds.Y) });
+        }
+
         protected string WriteFile(string relativePath, string text)
         {
             string path = Path.Combine(_root, relativePath);

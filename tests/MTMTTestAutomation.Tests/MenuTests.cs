@@ -100,7 +100,9 @@ namespace MTMTTestAutomation.Tests
             WriteFile("Block1/Sub/notes.doc", "doc");
             string kept = WriteFile("Block2/keep.txt", "text");
             ReadTree();
-            Select("Block1");
+            // The menu acts on the right-clicked branch, not on the one selected before.
+            Select("Block2");
+            RightClick("Block1");
 
             AnswerNextMessageBox(answer);
             Handle("cmsdeleteBranch_Click");

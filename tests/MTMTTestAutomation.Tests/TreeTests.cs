@@ -25,6 +25,7 @@ namespace MTMTTestAutomation.Tests
             WriteFile("Block1/ABCD12_0305.txt", "text");
             WriteFile("Block1/notes.doc", "doc");
             WriteFile("Block1/other.pdf", "pdf");
+            WriteFile("ABCD12_0101.testcase.xml", "<TestCase/>");
 
             ReadTree();
 
@@ -37,6 +38,8 @@ namespace MTMTTestAutomation.Tests
             // A file of no known kind must not be taken for a test case on double-click.
             Assert.NotEqual(FileTypes.TESTCASE, ((TestCaseFileInfo)Node("Block1", "other").Tag).FileType);
             Assert.Equal(3, Node("Block1").Nodes.Count);
+            // Test cases in the chosen folder itself are listed too.
+            Assert.Equal(new[] { "ABCD12_0101.testcase.xml" }, Node("ABCD12_0101").Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
         [Fact]
