@@ -159,7 +159,7 @@ namespace MTMTTestAutomation
             {
                 for (int i = 0; i < testCase.TestCaseStep.Length; i++)
                 {
-                    TestCaseStepType step = (TestCaseStepType) testCase.TestCaseStep.GetValue(i);
+                    TestCaseStepType step = testCase.TestCaseStep[i];
                     if (step != null)
                     {
                         int rowIndex = this.dgvTestSteps.Rows.Add();
@@ -249,7 +249,7 @@ namespace MTMTTestAutomation
                     newStep.TestCaseStepDestination.Value = this.dgvTestSteps["Dst", i].Value.ToString();
                 }
 
-                _currentTestCase.TestCaseStep.SetValue(newStep, i);
+                _currentTestCase.TestCaseStep[i] = newStep;
             }
         }
 
@@ -438,7 +438,7 @@ namespace MTMTTestAutomation
             String[] subFolders = Directory.GetDirectories(rootDir);
             for (int i = 0; i < subFolders.Length; i++)
             {
-                System.IO.FileInfo nodeDir = new System.IO.FileInfo(subFolders.GetValue(i).ToString());
+                System.IO.FileInfo nodeDir = new System.IO.FileInfo(subFolders[i]);
                 TreeNode tempNode = new TreeNode(nodeDir.Name);
                 tempNode.ContextMenuStrip = this.cmsTreeBranch;
                 rootNode.Nodes.Add(tempNode);
@@ -728,7 +728,7 @@ namespace MTMTTestAutomation
                     TestCaseStepType teststep = ReadTestStep(fileData, i);
                     if (teststep != null)
                     {
-                        returnValue.TestCaseStep.SetValue(teststep, i);
+                        returnValue.TestCaseStep[i] = teststep;
                     }
                 }
 
