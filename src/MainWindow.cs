@@ -349,18 +349,18 @@ namespace MTMTTestAutomation
         /// </summary>
         private bool FindTestCases(String rootDir, TreeNode rootNode, String filter)
         {
-            bool addBold = false;
-            String[] subFolders = Directory.GetFiles(rootDir);
-            for (int i = 0; i < subFolders.Length; i++)
+            bool testCaseFound = false;
+            String[] files = Directory.GetFiles(rootDir);
+            for (int i = 0; i < files.Length; i++)
             {
-                if (subFolders[i] != "")
+                if (files[i] != "")
                 {
-                    //Does the folder have TESTCASE in itÂ´s name
-                    System.IO.FileInfo nodeDir = new System.IO.FileInfo(subFolders[i]);
-                    if (nodeDir.Name.ToUpper().Contains(filter) && CheckAttributes(nodeDir.Attributes))
+                    //Does the file have TESTCASE in its name
+                    System.IO.FileInfo file = new System.IO.FileInfo(files[i]);
+                    if (file.Name.ToUpper().Contains(filter) && CheckAttributes(file.Attributes))
                     {
                         //Add foulder and add all files belonging to the testecase folder to the folder
-                        TreeNode tempNode = ProcessAddendum(nodeDir, true);
+                        TreeNode tempNode = ProcessAddendum(file, true);
                         // Clearing the Tag makes the group node inert: double-click ignores it,
                         // and DeleteNode treats it as a folder rather than a file.
                         tempNode.Tag = null;
@@ -369,22 +369,22 @@ namespace MTMTTestAutomation
                         rootNode.ForeColor = Color.Blue;
 
                         //Check if folder has the correct content
-                        addBold = true;
+                        testCaseFound = true;
                         // Keeps the full path of every test case file found, so an import can tell
                         // whether its output is already shown in the tree.
-                        _testCasesFileNames.Add(nodeDir.FullName); //Paa denne maaden vet vi alltid hvor en testcase finnes
-                        for (int ii = 0; ii < subFolders.Length; ii++)
+                        _testCasesFileNames.Add(file.FullName); //Paa denne maaden vet vi alltid hvor en testcase finnes
+                        for (int ii = 0; ii < files.Length; ii++)
                         {
-                            if (subFolders[ii] != "")
+                            if (files[ii] != "")
                             {
-                                System.IO.FileInfo nodeDir2 = new System.IO.FileInfo(subFolders[ii]);
+                                System.IO.FileInfo addendumFile = new System.IO.FileInfo(files[ii]);
                                 // A file belongs to a test case when its name contains the test
                                 // case name, compared case-insensitively. Such a file is attached
                                 // under that case's node.
-                                if ((nodeDir2.Name.ToUpper().Contains(tempNode.Text.ToUpper())) && CheckAttributes(nodeDir.Attributes))
+                                if ((addendumFile.Name.ToUpper().Contains(tempNode.Text.ToUpper())) && CheckAttributes(file.Attributes))
                                 {
                                     //Add all file to the folder designated as a test folder
-                                    TreeNode tempNode2 = ProcessAddendum(nodeDir2, false);
+                                    TreeNode tempNode2 = ProcessAddendum(addendumFile, false);
                                     tempNode.Nodes.Add(tempNode2);
 
                                     TestCaseFileInfo addendumsInfo = (TestCaseFileInfo)tempNode2.Tag;
@@ -400,35 +400,35 @@ namespace MTMTTestAutomation
 
                                     // Blanking the entry marks the file as consumed, so neither
                                     // the outer loop nor the orphan pass adds it again.
-                                    subFolders[ii] = "";
+                                    files[ii] = "";
                                 }
                             }
                         }
 
                         // The test case file itself is blanked too, whether or not it matched its
                         // own name above.
-                        subFolders[i] = "";
+                        files[i] = "";
                     }
                 }
             }
             //Add every "orhpan" file as a node of its own
-            for (int i = 0; i < subFolders.Length; i++)
+            for (int i = 0; i < files.Length; i++)
             {
-                if (subFolders[i] != "")
+                if (files[i] != "")
                 {
-                    FileInfo nodeDir = new FileInfo(subFolders[i]);
-                    TreeNode tempNode = ProcessAddendum(nodeDir, true);
+                    FileInfo file = new FileInfo(files[i]);
+                    TreeNode tempNode = ProcessAddendum(file, true);
                     tempNode.ForeColor = Color.DarkGreen;
                     rootNode.Nodes.Add(tempNode);
-                    if (!addBold)
+                    if (!testCaseFound)
                     {
                         rootNode.ForeColor = Color.Blue;
                     }
-                    subFolders[i] = "";
+                    files[i] = "";
                 }
             }
 
-            return addBold;
+            return testCaseFound;
         }
         /// <summary>
         /// Walks the directory tree depth first, adding one branch node per folder.
@@ -1042,13 +1042,13 @@ namespace MTMTTestAutomation
             {
                 _testCasesFileNames.Add(_currentTestCase.GetPath());
                 // The new node goes beside the imported text file, under that file's parent.
-                TreeNode box = this.tvTestCases.SelectedNode.Parent;
+                TreeNode parentNode = this.tvTestCases.SelectedNode.Parent;
 
-                FileInfo nodeDir2 = new System.IO.FileInfo(_currentTestCase.GetPath());
-                TreeNode tempNode2 = ProcessAddendum(nodeDir2, false);
+                FileInfo testCaseFile = new System.IO.FileInfo(_currentTestCase.GetPath());
+                TreeNode tempNode2 = ProcessAddendum(testCaseFile, false);
 
                 tempNode2.ForeColor = Color.DarkMagenta;
-                box.Nodes.Add(tempNode2);
+                parentNode.Nodes.Add(tempNode2);
 
                 this.tvTestCases.Refresh();
             }
