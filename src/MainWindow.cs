@@ -33,7 +33,7 @@ namespace MTMTTestAutomation
         private ToolStripMenuItem addBranchToolStripMenuItem;
         private ToolStripMenuItem deleteBranchToolStripMenuItem;
         private ContextMenuStrip cmsTreeLeaveText;
-        private ToolStripMenuItem deleteTestcaseToolStripMenuItem;
+        private ToolStripMenuItem deleteFileToolStripMenuItem;
         private ToolStripMenuItem createTestcaseToolStripMenuItem;
         private ContextMenuStrip cmsBranchTestCase;
         private ToolStripMenuItem cmsDeleteTestcase;
@@ -535,7 +535,7 @@ namespace MTMTTestAutomation
         public TestCaseStepType ReadTestStep(List<string> lines, int stepNr)
         {            
             //Determine the findToken
-            string findTokken = (stepNr +1).ToString() + ".";
+            string findToken = (stepNr +1).ToString() + ".";
 
             string restoredStep = "";
 
@@ -556,12 +556,12 @@ namespace MTMTTestAutomation
 
             int index = 0;
             //Find any occurance of the stepnumber token
-            while (!lines[index].Contains(findTokken) && index < lines.Count -1)
+            while (!lines[index].Contains(findToken) && index < lines.Count -1)
             {                
                 index++;
             }
             //Did we find the token
-            if (lines[index].Contains(findTokken)) 
+            if (lines[index].Contains(findToken)) 
             {
                 //Remove first element + token
                 lines.RemoveAt(index);
@@ -1118,7 +1118,7 @@ namespace MTMTTestAutomation
             this.createTestcaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteBranchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsTreeLeaveText = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.deleteTestcaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsImportFile = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsBranchTestCase = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.cmsDeleteTestcase = new System.Windows.Forms.ToolStripMenuItem();
@@ -1236,17 +1236,17 @@ namespace MTMTTestAutomation
             // cmsTreeLeaveText
             // 
             this.cmsTreeLeaveText.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.deleteTestcaseToolStripMenuItem,
+            this.deleteFileToolStripMenuItem,
             this.cmsImportFile});
             this.cmsTreeLeaveText.Name = "cmsTreeLeave";
             this.cmsTreeLeaveText.Size = new System.Drawing.Size(130, 48);
             // 
-            // deleteTestcaseToolStripMenuItem
+            // deleteFileToolStripMenuItem
             // 
-            this.deleteTestcaseToolStripMenuItem.Name = "deleteTestcaseToolStripMenuItem";
-            this.deleteTestcaseToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
-            this.deleteTestcaseToolStripMenuItem.Text = "Delete file";
-            this.deleteTestcaseToolStripMenuItem.Click += new System.EventHandler(this.cmsDeleteFile_Click);
+            this.deleteFileToolStripMenuItem.Name = "deleteFileToolStripMenuItem";
+            this.deleteFileToolStripMenuItem.Size = new System.Drawing.Size(129, 22);
+            this.deleteFileToolStripMenuItem.Text = "Delete file";
+            this.deleteFileToolStripMenuItem.Click += new System.EventHandler(this.cmsDeleteFile_Click);
             // 
             // cmsImportFile
             // 
